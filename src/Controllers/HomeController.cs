@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Mvc;
+using TestDatePickerKendo.Models;
+using Kendo.Mvc.UI;
+using Kendo.Mvc.Extensions;
+
+namespace TestDatePickerKendo.Controllers
+{
+  public class HomeController : Controller
+  {
+    //
+    // GET: /Home/
+
+    public PartialViewResult ChooseInterface(int actionType)
+    {
+      // The partial gets actionType through ViewData because its model is only the interface list.
+      ViewData["ActionType"] = actionType;
+      List<InterfaceModel> interfaceList = new List<InterfaceModel>();
+      // The list is always empty, so the partial renders with no interfaces.
+      return PartialView(interfaceList);
+    }
+
+    public ActionResult FileExportWizard()
+    {
+      InterfaceModel candidate = new InterfaceModel
+      {
+        InterfaceId = 1,
+        InterfaceName = "Testing",
+        ViewName = "FileExportWizard"
+      };
+      candidate.InterfaceParams = new List<InterfaceParamsModel>();
+      candidate.InterfaceParams.Add(new InterfaceParamsModel
+      {
+        DisplayCaption = "caption 1",
+        ParamDataType = 3,
+        ParamName = "param1"
+      });
+      candidate.InterfaceParams.Add(new InterfaceParamsModel
+      {
+        DisplayCaption = "caption 2",
+        ParamDataType = 3,
+        ParamName = "param2"
+      });
+      return PartialView(candidate);
+    }
+
+    /// <summary>
+    /// Duration 0 with NoStore stops browsers and proxies from replaying an old grid page.
+    /// </summary>
+    [OutputCache(Duration = 0, NoStore = true)]
+    public ActionResult ReadInterfaceListView([DataSourceRequest] DataSourceRequest request)
+    {
+      List<InterfaceModel> _interfaceList = new List<InterfaceModel>();
+      _interfaceList.Add(new InterfaceModel { InterfaceId = 1, InterfaceName = "Testing", ViewName = "FileExportWizard" });
+      // ToDataSourceResult applies the grid's filter, sort and paging before serialization. Json
+      // denies GET by default, so the grid must POST.
+      return Json(_interfaceList.ToDataSourceResult(request));
+    }
+
+    public ActionResult Index()
+    {
+      return View();
+    }
+  }
+}
