@@ -1,0 +1,1 @@
+<%@ Application Inherits="TestDatePickerKendo.MvcApplication" Language="C#" %>
