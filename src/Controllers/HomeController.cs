@@ -24,26 +24,26 @@ namespace TestDatePickerKendo.Controllers
 
     public ActionResult FileExportWizard()
     {
-      InterfaceModel candidate = new InterfaceModel
+      InterfaceModel interfaceModel = new InterfaceModel
       {
         InterfaceId = 1,
         InterfaceName = "Testing",
         ViewName = "FileExportWizard"
       };
-      candidate.InterfaceParams = new List<InterfaceParamsModel>();
-      candidate.InterfaceParams.Add(new InterfaceParamsModel
+      interfaceModel.InterfaceParams = new List<InterfaceParamsModel>();
+      interfaceModel.InterfaceParams.Add(new InterfaceParamsModel
       {
         DisplayCaption = "caption 1",
         ParamDataType = 3,
         ParamName = "param1"
       });
-      candidate.InterfaceParams.Add(new InterfaceParamsModel
+      interfaceModel.InterfaceParams.Add(new InterfaceParamsModel
       {
         DisplayCaption = "caption 2",
         ParamDataType = 3,
         ParamName = "param2"
       });
-      return PartialView(candidate);
+      return PartialView(interfaceModel);
     }
 
     /// <summary>
