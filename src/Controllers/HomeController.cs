@@ -52,11 +52,11 @@ namespace TestDatePickerKendo.Controllers
     [OutputCache(Duration = 0, NoStore = true)]
     public ActionResult ReadInterfaceListView([DataSourceRequest] DataSourceRequest request)
     {
-      List<InterfaceModel> _interfaceList = new List<InterfaceModel>();
-      _interfaceList.Add(new InterfaceModel { InterfaceId = 1, InterfaceName = "Testing", ViewName = "FileExportWizard" });
+      List<InterfaceModel> interfaceList = new List<InterfaceModel>();
+      interfaceList.Add(new InterfaceModel { InterfaceId = 1, InterfaceName = "Testing", ViewName = "FileExportWizard" });
       // ToDataSourceResult applies the grid's filter, sort and paging before serialization. Json
       // denies GET by default, so the grid must POST.
-      return Json(_interfaceList.ToDataSourceResult(request));
+      return Json(interfaceList.ToDataSourceResult(request));
     }
 
     public ActionResult Index()
